@@ -1505,6 +1505,7 @@ public class MainMenuBoatRacingz : MonoBehaviour
     }
     public void ShowLeaderBoardBtn_Click()
     {
+        Social.ShowLeaderboardUI();
     }
     public void ShowAchivementBtn_Click()
     {
