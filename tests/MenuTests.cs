@@ -59,6 +59,9 @@ public class MenuTests : IDisposable
     public void Job01_OpenTheMenu()
     {
         PlayerPrefs.SetInt("CashDB", 1200);
+        PlayerPrefs.SetString("PlayerName", "Ann");
+        Time.timeScale = 0;
+        AudioListener.pause = true;
         MenuScene scene = Open();
         Assert.True(Active(scene, "SplashScreen") && Active(scene, "PrivacyPolicy") && Active(scene, "MenuPanel"));
         Assert.False(Active(scene, "RaceModesPanel"));
@@ -152,14 +155,15 @@ public class MenuTests : IDisposable
     public void Job04_BuyBoats()
     {
         PlayerPrefs.SetInt("CashDB", 45000);
-        MenuScene scene = Open("Garage_Click", "BoatSelectPlus_Click", "BoatBuyBtn_Click");
-        Assert.Equal(30000, PlayerPrefs.GetInt("CashDB"));
-        scene.Run("BoatSelectPlus_Click");
-        scene.Run("BoatBuyBtn_Click");
-        Assert.Equal((0, 1), (PlayerPrefs.GetInt("CashDB"), PlayerPrefs.GetInt("BoatThreePurcahsed")));
-        Assert.Equal("0", scene.Menu.CashText.text);
+        MenuScene scene = Open("Garage_Click", "BoatSelectPlus_Click", "BoatSelectPlus_Click", "BoatBuyBtn_Click");
+        Assert.Equal((15000, 1), (PlayerPrefs.GetInt("CashDB"), PlayerPrefs.GetInt("BoatThreePurcahsed")));
         Assert.True(Active(scene, "BoatSelectBtn"));
-        Assert.False(Active(scene, "BoatBuyBtn") || Active(scene, "Boat3PriceText") || Active(scene, "NotEnoughCash"));
+        Assert.False(Active(scene, "BoatBuyBtn") || Active(scene, "Boat3PriceText"));
+        scene.Run("BoatSelectMinus_Click");
+        scene.Run("BoatBuyBtn_Click");
+        Assert.Equal(0, PlayerPrefs.GetInt("CashDB"));
+        Assert.Equal("0", scene.Menu.CashText.text);
+        Assert.False(Active(scene, "NotEnoughCash"));
     }
 
     [Fact]
