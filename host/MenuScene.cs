@@ -138,17 +138,18 @@ public class MenuScene
             {
                 return "unknown command: " + command;
             }
-            if (method.GetParameters().Length == 0 && argument == "")
+            int parameters = method.GetParameters().Length;
+            if (parameters == 0 && argument == "")
             {
                 method.Invoke(Menu, null);
             }
-            else if (method.GetParameters().Length == 1 && int.TryParse(argument, out int number))
+            else if (parameters == 1 && int.TryParse(argument, out int number))
             {
                 method.Invoke(Menu, new object[] { number });
             }
             else
             {
-                return words[0] + (method.GetParameters().Length == 0 ? " takes no argument" : " takes a whole number");
+                return words[0] + (parameters == 0 ? " takes no argument" : " takes a whole number");
             }
         }
         return Status();
