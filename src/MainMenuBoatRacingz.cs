@@ -136,9 +136,12 @@ public class MainMenuBoatRacingz : MonoBehaviour
         // RemovingSplashScreen hides the splash only once per app run, because showAdsbool is
         // static. FalseStartLoading stops the spinner again on every visit to the menu.
         Invoke("RemovingSplashScreen", 7f);
-        // The name is reset to "You" each time the menu opens. StartBtn_Click overwrites it only
-        // while the name panel is showing.
-        PlayerPrefs.SetString("PlayerName", "You");
+        // The name is "You" until one is entered. StartBtn_Click stores it and sets "SetPlayerName",
+        // so an entered name is kept on later menu loads.
+        if (PlayerPrefs.GetInt("SetPlayerName") == 0)
+        {
+            PlayerPrefs.SetString("PlayerName", "You");
+        }
         // "PrivacyShow" reads 0 when missing, so the notice appears on the first launch only and
         // is then flagged as seen. Any value other than 0 or 1 leaves the panel in its scene
         // state.

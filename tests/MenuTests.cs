@@ -106,6 +106,7 @@ public class MenuTests : IDisposable
         PlayerPrefs.Save();
         Relaunch();
         Assert.False(Active(Open(), "PlayerNamePanel"));
+        Assert.Equal("Ann", PlayerPrefs.GetString("PlayerName"));
     }
 
     [Fact]
