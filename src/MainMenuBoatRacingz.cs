@@ -136,12 +136,6 @@ public class MainMenuBoatRacingz : MonoBehaviour
         // RemovingSplashScreen hides the splash only once per app run, because showAdsbool is
         // static. FalseStartLoading stops the spinner again on every visit to the menu.
         Invoke("RemovingSplashScreen", 7f);
-        // The name is "You" until one is entered. StartBtn_Click stores it and sets "SetPlayerName",
-        // so an entered name is kept on later menu loads.
-        if (PlayerPrefs.GetInt("SetPlayerName") == 0)
-        {
-            PlayerPrefs.SetString("PlayerName", "You");
-        }
         // "PrivacyShow" reads 0 when missing, so the notice appears on the first launch only and
         // is then flagged as seen. Any value other than 0 or 1 leaves the panel in its scene
         // state.
@@ -196,10 +190,11 @@ public class MainMenuBoatRacingz : MonoBehaviour
         // even when the splash was skipped.
         Invoke("FalseStartLoading", 7f);
 
-        // The name panel is hidden once a name has been entered in any earlier session. With the
-        // key at 0, it keeps its scene state.
+        // The name panel is hidden once a name has been entered in any earlier session, and that
+        // name is kept. With the key at 0, the panel keeps its scene state and the name is "You".
         if (PlayerPrefs.GetInt("SetPlayerName") == 0)
         {
+            PlayerPrefs.SetString("PlayerName", "You");
         }
         else
         {
